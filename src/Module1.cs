@@ -1076,4 +1076,269 @@ internal partial class Module1 {
       ReallocateLiveDisplayVector(vector, newCapacity);
     }
   }
+
+  /// <summary>
+  /// Moves the elements as they are into fresh storage for newCapacity elements; their counts are
+  /// untouched, since each handle only changes place.
+  /// </summary>
+  internal static unsafe void ReallocateLiveDisplayVector(std.LiveDisplayVector* vector, uint newCapacity) {
+    int* fields = (int*)vector;
+    uint size = (uint)(fields[1] - fields[0]);
+    byte* storage = (byte*)@new(newCapacity * 8u);
+    Buffer.MemoryCopy((void*)(uint)fields[0], storage, size, size);
+    if (fields[0] != 0) {
+      delete((void*)(uint)fields[0], (uint)(fields[2] - fields[0]));
+    }
+    fields[0] = (int)storage;
+    fields[1] = fields[0] + (int)size;
+    fields[2] = fields[0] + (int)(newCapacity * 8u);
+  }
+
+  /// <summary>
+  /// Swaps whole eight-byte elements from both ends, so each handle keeps its own counter. This
+  /// serves the double vector as well, whose elements are eight bytes too.
+  /// </summary>
+  internal static unsafe void ReverseLiveDisplayVector(std.LiveDisplayVector* vector) {
+    int* fields = (int*)vector;
+    new Span<long>((void*)(uint)fields[0], (fields[1] - fields[0]) >> 3).Reverse();
+  }
+
+  /// <summary>
+  /// Each element gives up its share, then the storage is freed. The 12-byte block holding the
+  /// vector words is left to the caller, which frees it next.
+  /// </summary>
+  internal static unsafe void DestroyLiveDisplayVector(std.LiveDisplayVector* vector) {
+    int* fields = (int*)vector;
+    for (uint element = (uint)fields[0]; element != (uint)fields[1]; element += 8u) {
+      ReleaseSharedPointer((std.LiveDisplayPointer*)element);
+    }
+    if (fields[0] != 0) {
+      delete((void*)(uint)fields[0], (uint)(fields[2] - fields[0]));
+    }
+  }
+
+  internal static unsafe void ClearProductDefinitionVector(std.ProductDefinitionVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveProductDefinitionVector(std.ProductDefinitionVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseProductDefinitionVector(std.ProductDefinitionVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyProductDefinitionVector(std.ProductDefinitionVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearTransducerModelVector(std.TransducerModelVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveTransducerModelVector(std.TransducerModelVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseTransducerModelVector(std.TransducerModelVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyTransducerModelVector(std.TransducerModelVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearParameterMemoryVector(std.ParameterMemoryVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveParameterMemoryVector(std.ParameterMemoryVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseParameterMemoryVector(std.ParameterMemoryVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyParameterMemoryVector(std.ParameterMemoryVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearAdvertisementDataVector(std.AdvertisementDataVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveAdvertisementDataVector(std.AdvertisementDataVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseAdvertisementDataVector(std.AdvertisementDataVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyAdvertisementDataVector(std.AdvertisementDataVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearIosConnectedDeviceVector(std.IosConnectedDeviceVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveIosConnectedDeviceVector(std.IosConnectedDeviceVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseIosConnectedDeviceVector(std.IosConnectedDeviceVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyIosConnectedDeviceVector(std.IosConnectedDeviceVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearConnectedDeviceVector(std.ConnectedDeviceVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveConnectedDeviceVector(std.ConnectedDeviceVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseConnectedDeviceVector(std.ConnectedDeviceVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyConnectedDeviceVector(std.ConnectedDeviceVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearParameterVector(std.ParameterVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveParameterVector(std.ParameterVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseParameterVector(std.ParameterVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyParameterVector(std.ParameterVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearGraphDefinitionVector(std.GraphDefinitionVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveGraphDefinitionVector(std.GraphDefinitionVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseGraphDefinitionVector(std.GraphDefinitionVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyGraphDefinitionVector(std.GraphDefinitionVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearFreqPointVector(std.FreqPointVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveFreqPointVector(std.FreqPointVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseFreqPointVector(std.FreqPointVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyFreqPointVector(std.FreqPointVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ClearTestBoxVector(std.TestBoxVector* vector) {
+    ClearLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveTestBoxVector(std.TestBoxVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseTestBoxVector(std.TestBoxVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void DestroyTestBoxVector(std.TestBoxVector* vector) {
+    DestroyLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  internal static unsafe void ReserveDoubleVector(std.DoubleVector* vector, uint newCapacity) {
+    ReserveLiveDisplayVector((std.LiveDisplayVector*)vector, newCapacity);
+  }
+
+  internal static unsafe void ReverseDoubleVector(std.DoubleVector* vector) {
+    ReverseLiveDisplayVector((std.LiveDisplayVector*)vector);
+  }
+
+  /// <summary>
+  /// Doubles own nothing, so only the storage is freed, as for the string words.
+  /// </summary>
+  internal static unsafe void DestroyDoubleVector(std.DoubleVector* vector) {
+    DestroyStringVector((std.StringVector*)vector);
+  }
+
+  /// <summary>
+  /// The same growth as the shared-handle vectors, for four-byte words. 1073741823 is 0x3FFFFFFF,
+  /// the largest count whose byte size fits 32 bits; a larger request throws before anything moves.
+  /// </summary>
+  internal static unsafe void ReserveStringVector(std.StringVector* vector, uint newCapacity) {
+    int* fields = (int*)vector;
+    if (newCapacity > (uint)((fields[2] - fields[0]) >> 2)) {
+      if (newCapacity > 1073741823u) {
+        ThrowVectorTooLong();
+      }
+      uint size = (uint)(fields[1] - fields[0]);
+      byte* storage = (byte*)@new(newCapacity * 4u);
+      Buffer.MemoryCopy((void*)(uint)fields[0], storage, size, size);
+      if (fields[0] != 0) {
+        delete((void*)(uint)fields[0], (uint)(fields[2] - fields[0]));
+      }
+      fields[0] = (int)storage;
+      fields[1] = fields[0] + (int)size;
+      fields[2] = fields[0] + (int)(newCapacity * 4u);
+    }
+  }
+
+  internal static unsafe void ReverseStringVector(std.StringVector* vector) {
+    int* fields = (int*)vector;
+    new Span<int>((void*)(uint)fields[0], (fields[1] - fields[0]) >> 2).Reverse();
+  }
+
+  internal static unsafe void DestroyStringVector(std.StringVector* vector) {
+    int* fields = (int*)vector;
+    if (fields[0] != 0) {
+      delete((void*)(uint)fields[0], (uint)(fields[2] - fields[0]));
+    }
+  }
+
+  internal static void ThrowVectorTooLong() {
+    throw new ArgumentOutOfRangeException("newCapacity", "vector too long");
+  }
+
+  /// <summary>
+  /// The counter word is the address of a count block of three words: uses, object, and the
+  /// object's size in bytes. The last owner frees the object, then the count block.
+  /// </summary>
+  internal static unsafe void ReleaseSharedCount(uint counter) {
+    int* block = (int*)counter;
+    if (Interlocked.Decrement(ref block[0]) == 0) {
+      delete((void*)(uint)block[1], (uint)block[2]);
+      delete(block, 12u);
+    }
+  }
 }
