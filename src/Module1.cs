@@ -1084,7 +1084,7 @@ internal partial class Module1 {
   internal static unsafe void ReallocateLiveDisplayVector(std.LiveDisplayVector* vector, uint newCapacity) {
     int* fields = (int*)vector;
     uint size = (uint)(fields[1] - fields[0]);
-    byte* storage = (byte*)@new(newCapacity * 8u);
+    void* storage = @new(newCapacity * 8u);
     Buffer.MemoryCopy((void*)(uint)fields[0], storage, size, size);
     if (fields[0] != 0) {
       delete((void*)(uint)fields[0], (uint)(fields[2] - fields[0]));
@@ -1303,7 +1303,7 @@ internal partial class Module1 {
         ThrowVectorTooLong();
       }
       uint size = (uint)(fields[1] - fields[0]);
-      byte* storage = (byte*)@new(newCapacity * 4u);
+      void* storage = @new(newCapacity * 4u);
       Buffer.MemoryCopy((void*)(uint)fields[0], storage, size, size);
       if (fields[0] != 0) {
         delete((void*)(uint)fields[0], (uint)(fields[2] - fields[0]));
